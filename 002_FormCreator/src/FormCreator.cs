@@ -557,7 +557,7 @@ namespace FormCreator
 
         private string _currentFileName = "";
 
-        private string GetVersion()
+        internal static string GetVersion()
         {
             string res = "unknown";
             object[] attribs = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true);

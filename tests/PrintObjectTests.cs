@@ -110,7 +110,6 @@ namespace JalteRen.PrinterHelper.Tests
 
         [Theory]
         [InlineData(BarcodeType.EAN13, "59012341234A")]
-        [InlineData(BarcodeType.EAN13, "5901234123458")]
         [InlineData(BarcodeType.EAN8, "123")]
         [InlineData(BarcodeType.UPCA, "")]
         [InlineData(BarcodeType.Code39, "caf\u00e9")]

@@ -87,6 +87,25 @@ namespace JalteRen.PrinterHelper
 			}
 		}
 
+		/// <summary>
+		/// The crossed-out box drawn where a code cannot be encoded
+		/// </summary>
+		protected void DrawCrossedBox(Graphics g, bool printerMode)
+		{
+			Rectangle boundRectangle = this.DisplayRectangleX(printerMode);
+			using (Brush bb = new SolidBrush(this.BackColor))
+			{
+				g.FillRectangle(bb, boundRectangle);
+			}
+
+			using (Pen pf = new Pen(this.ForeColor))
+			{
+				pf.Width = 2;
+				g.DrawLine(pf, boundRectangle.X, boundRectangle.Y, boundRectangle.X + boundRectangle.Width - 1, boundRectangle.Y + boundRectangle.Height - 1);
+				g.DrawLine(pf, boundRectangle.X, boundRectangle.Y + boundRectangle.Height - 1, boundRectangle.X + boundRectangle.Width - 1, boundRectangle.Y);
+			}
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			DoPrint(e.Graphics, false, null);

@@ -83,18 +83,7 @@ public class QRCodePrintObject : PrintObject
         }
         catch (Exception)
         {
-            Rectangle boundRectangle = this.DisplayRectangleX(printMode);
-            using (Brush bb = new SolidBrush(this.BackColor))
-            {
-                g.FillRectangle(bb, boundRectangle);
-            }
-
-            using (Pen pf = new Pen(this.ForeColor))
-            {
-                pf.Width = 2;
-                g.DrawLine(pf, boundRectangle.X, boundRectangle.Y, boundRectangle.X + boundRectangle.Width - 1, boundRectangle.Y + boundRectangle.Height - 1);
-                g.DrawLine(pf, boundRectangle.X, boundRectangle.Y + boundRectangle.Height - 1, boundRectangle.X + boundRectangle.Width - 1, boundRectangle.Y);
-            }
+            DrawCrossedBox(g, printMode);
         }
     }
 

@@ -168,6 +168,25 @@ namespace JalteRen.PrinterHelper.Tests
             Assert.Equal(Color.Red.ToArgb(), page.GetPixel(100, 100).ToArgb());
         }
 
+        [Theory]
+        [InlineData(true, 413, 200, 413, 900)]
+        [InlineData(false, 200, 150, 200, 400)]
+        public void ImagesRotatedAQuarterPrintTheirLeftHalfOnTop(bool scale, int blueX, int blueY, int redX, int redY)
+        {
+            Bitmap image = Solid(400, 200, Color.Red);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.FillRectangle(Brushes.Blue, 0, 0, 200, 200);
+            }
+            ImagePrintDocument doc = new ImagePrintDocument() { ScaleImage = scale, RotationAngle = 90 };
+            doc.Images.Add(image);
+
+            Bitmap page = Pages.Preview(doc).Single();
+
+            Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(blueX, blueY).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), page.GetPixel(redX, redY).ToArgb());
+        }
+
         [Fact]
         public void EveryPageCarriesTheTestVersionWatermark()
         {

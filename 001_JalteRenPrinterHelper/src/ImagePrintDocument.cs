@@ -75,11 +75,19 @@ namespace JalteRen.PrinterHelper
                     //check whether rotation is needed
                     if (Math.Abs(this.RotationAngle) > 0.0000000001)
                     {
-                        using (Graphics rotator = Graphics.FromImage(img))
+                        //draw a copy rotated about its centre, on a bitmap as large as the rotated bounds
+                        double radians = RotationAngle * Math.PI / 180;
+                        float cos = (float)Math.Abs(Math.Cos(radians)), sin = (float)Math.Abs(Math.Sin(radians));
+                        Bitmap rotated = new Bitmap((int)Math.Ceiling(img.Width * cos + img.Height * sin), (int)Math.Ceiling(img.Width * sin + img.Height * cos));
+                        rotated.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                        using (Graphics rotator = Graphics.FromImage(rotated))
                         {
-                            //append the rotation matrix
+                            //append the rotation matrix about the centre
+                            rotator.TranslateTransform(rotated.Width / 2f, rotated.Height / 2f);
                             rotator.RotateTransform(RotationAngle);
+                            rotator.DrawImage(img, -img.Width / 2f, -img.Height / 2f, img.Width, img.Height);
                         }
+                        img = rotated;
                     }
 
                     //draw the image, scaling down if requested

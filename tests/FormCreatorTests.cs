@@ -55,6 +55,14 @@ namespace FormCreator.Tests
             Ui.DoEvents();
         }
 
+        /// <summary>
+        /// The pages that a print preview dialog shows, once it has made them
+        /// </summary>
+        private static PreviewPageInfo[] PreviewPages(Form dialog)
+        {
+            return Ui.Field<PreviewPageInfo[]>(((PrintPreviewDialog)dialog).PrintPreviewControl, "page_infos");
+        }
+
         [Fact]
         public void StartShowsTheVersionTheLicenceAndAnEmptyA4PageWithItsDashedMargin()
         {
@@ -260,10 +268,9 @@ namespace FormCreator.Tests
             ellipse.Location = new Point(200, 100);
             ((EllipsePrintObject)ellipse).FillColor = Color.Red;
             Bitmap[] pages = null;
-            Func<Form, PreviewPageInfo[]> shown = dialog => Ui.Field<PreviewPageInfo[]>(((PrintPreviewDialog)dialog).PrintPreviewControl, "page_infos");
-            Ui.WhenShown(f => f is PrintPreviewDialog && shown(f) != null, dialog =>
+            Ui.WhenShown(f => f is PrintPreviewDialog && PreviewPages(f) != null, dialog =>
             {
-                pages = shown(dialog).Select(p => new Bitmap(p.Image)).ToArray();
+                pages = PreviewPages(dialog).Select(p => new Bitmap(p.Image)).ToArray();
                 dialog.Close();
             });
 
@@ -291,6 +298,21 @@ namespace FormCreator.Tests
 
             Assert.Equal("PDF", printer);
             Assert.Equal("Printed from FormCreator", printed.Single().Trim());
+        }
+
+        [Fact]
+        public void PrintAfterAPreviewStillPrintsOnThePrinter()
+        {
+            PrintObject text = Add("mnuItemAddTextPrintObject");
+            text.Text = "Printed after a preview";
+            text.Size = new Size(300, 30);
+            Ui.WhenShown(f => f is PrintPreviewDialog && PreviewPages(f) != null, dialog => dialog.Close());
+            Click("mnuItemPagePreview");
+            Ui.WhenShown(f => f.Text == "Print", dialog => Ui.Click(dialog, "OK"));
+
+            string[] printed = Pages.PrintToPdf(() => Click("mnuItemPrint"));
+
+            Assert.Equal("Printed after a preview", printed.Single().Trim());
         }
 
         [Fact]

@@ -196,8 +196,11 @@ namespace FormCreator
                 Document = printDocument1
             })
             {
+                // Mono's preview leaves its own controller in the document; put the old one back
+                PrintController controller = printDocument1.PrintController;
                 printPreviewDialog.ShowDialog();
                 printPreviewDialog.Document = null;
+                printDocument1.PrintController = controller;
             }
         }
 

@@ -127,6 +127,22 @@ namespace JalteRen.PrinterHelper.Tests
             Assert.InRange(orangeRows, 50, 100);
         }
 
+        [Fact]
+        public void ArrayDataRowTallerThanAPageIsCutAndTheRowsAfterItPrint()
+        {
+            ArrayDataPrintDocument doc = Table(3);
+            doc.Data[1, 0] = string.Join("\n", Enumerable.Range(0, 120).Select(i => "line " + i));
+            int pages = 0;
+            doc.PrintPage += (s, e) => e.HasMorePages &= ++pages < 10;
+
+            Bitmap[] printed = Pages.Preview(doc);
+
+            // The first row, then as much of the tall row as a page holds, then the last row
+            Assert.Equal(3, printed.Length);
+            Assert.True(Pages.Count(printed[1], Color.Black, new Rectangle(105, 1000, 300, 60)) > 100);
+            Assert.True(Pages.Count(printed[2], Color.Yellow) > 0);
+        }
+
         private static Bitmap Solid(int width, int height, Color color)
         {
             Bitmap b = new Bitmap(width, height, PixelFormat.Format24bppRgb);

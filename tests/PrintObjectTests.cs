@@ -39,11 +39,13 @@ namespace JalteRen.PrinterHelper.Tests
         {
             Bitmap page = Pages.Template(new EllipsePrintObject() { FillColor = Color.Red, ForeColor = Color.Blue, Location = Box.Location, Size = Box.Size });
             Bitmap noBorder = Pages.Template(new EllipsePrintObject() { FillColor = Color.Red, BorderWidth = 0, ForeColor = Color.Blue, Location = Box.Location, Size = Box.Size });
+            Bitmap thick = Pages.Template(new EllipsePrintObject() { BorderWidth = 8, ForeColor = Color.Blue, Location = Box.Location, Size = Box.Size });
 
             Assert.Equal(Color.Red.ToArgb(), page.GetPixel(Box.X + Box.Width / 2, Box.Y + Box.Height / 2).ToArgb());
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(Box.X + 5, Box.Y + 5).ToArgb());
             Assert.True(Pages.Count(page, Color.Blue, new Rectangle(Box.X + Box.Width / 2 - 5, Box.Y, 10, 3)) > 0);
             Assert.Equal(0, Pages.Count(noBorder, Color.Blue));
+            Assert.InRange(Pages.Count(thick, Color.Blue, new Rectangle(Box.X + Box.Width / 2, Box.Y - 10, 1, 30)), 7, 9);
         }
 
         [Fact]

@@ -109,6 +109,9 @@ namespace JalteRen.PrinterHelper.Tests
             Assert.Equal(new Padding(5, 6, 7, 8), table.CellPadding);
             Assert.Equal(Color.Navy, table.BorderColor);
             Assert.Equal(HorizontalAlignment.Left, table.HorizontalAlignment);
+            // Counts raised past the data: the cells with no data are saved empty
+            table = RoundTrip(new FixedTablePrintObject() { RowCount = 2, ColumnCount = 2, Data = new object[,] { { "a" } } });
+            Assert.Equal(new object[,] { { "a", "" }, { "", "" } }, table.Data);
 
             BarcodePrintObject barcode = RoundTrip(new BarcodePrintObject() { Name = "barcode1", Text = "HELLO", BarcodeType = BarcodeType.Code39 });
             Assert.Equal(BarcodeType.Code39, barcode.BarcodeType);

@@ -251,9 +251,8 @@ namespace JalteRen.PrinterHelper
 				SizeF size = e.Graphics.MeasureString(txt, this.HeaderFont, availableSize, System.Drawing.StringFormat.GenericTypographic, out charactersFitted, out linesFilled);
 				if (charactersFitted < txt.Length)
 				{
-					// Not all text fits
-					maxHeight = -1;
-					break;
+					// Not all text fits: the header is cut to the content area
+					return e.ContentArea.Height;
 				}
 
 				if ((int)size.Height > maxHeight)
@@ -419,6 +418,7 @@ namespace JalteRen.PrinterHelper
 				{
 					e.Graphics.DrawString(txt, this.HeaderFont, br, rc2, format);
 				}
+				format.Dispose();
 
 				// Next cell will start to the right of the current cell
 				left += columnWidths[i];
@@ -537,6 +537,7 @@ namespace JalteRen.PrinterHelper
 				{
 					e.Graphics.DrawString(txt, fn, br, rc2, format);
 				}
+				format.Dispose();
 
 				// Next cell will start to the right of the current cell
 				left += columnWidths[i];
@@ -607,8 +608,8 @@ namespace JalteRen.PrinterHelper
 			{
 				// Detect whether we have a document in which column percentages depend strictly on container
 				float sumWidths = 0;
-				foreach (ArrayDataColumn cc in this.Columns)
-					sumWidths += cc.Width;
+				for (int i = 0; i < numColumns; i++)
+					sumWidths += this.Columns[i].Width;
 
 				if (Math.Abs(sumWidths) < 1e-10)
 				{
@@ -653,6 +654,11 @@ namespace JalteRen.PrinterHelper
 			{
 				// Height of the row's cells
 				rowHeight = CalculateRowHeight(this.Data, row, colWidths, currentY, e);
+				if (rowHeight < 0 && this.DataLineOnPage == 0 && (!printHeaders || this.RepeatHeadersOnEveryPage || this.PageNumber > 1))
+				{
+					// The row does not fit even on a new page, so print what fits of it here
+					rowHeight = e.ContentArea.Bottom - currentY;
+				}
 				if (rowHeight < 0)
 				{
 					// Not all text fits on the page, so this page is full

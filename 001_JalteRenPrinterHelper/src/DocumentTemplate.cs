@@ -153,7 +153,7 @@ namespace JalteRen.PrinterHelper
 				}
 				catch(Exception )
 				{
-
+					throw;
 				}
 			}
 		}

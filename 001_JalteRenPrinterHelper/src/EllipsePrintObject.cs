@@ -66,7 +66,7 @@ namespace JalteRen.PrinterHelper
 
 			if(ForeColor != Color.Transparent && BorderWidth > 0)
 			{
-				using(Pen pen = new Pen(ForeColor))
+				using(Pen pen = new Pen(ForeColor, BorderWidth))
 				{
 					g.DrawEllipse(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
 				}

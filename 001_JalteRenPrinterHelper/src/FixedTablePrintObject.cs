@@ -190,6 +190,7 @@ namespace JalteRen.PrinterHelper
 									
 									//draw the string
 									g.DrawString(val,this.Font,textBrush,drawRect,sf);
+									sf.Dispose();
 								}
 								catch(Exception)
 								{
@@ -216,9 +217,9 @@ namespace JalteRen.PrinterHelper
 			
             //set border parameters
             tableElement.SetAttribute("borderWidth", BorderWidth.ToString(CultureInfo.InvariantCulture));
-            // Named colours are written by name and other colours as #RRGGBB; FromHtml reverses
-            // this on load.
-            tableElement.SetAttribute("borderColor", ColorTranslator.ToHtml(BorderColor));
+            // Named colours are written by name, other opaque colours as #RRGGBB and partly
+            // transparent ones as #AARRGGBB; FromHtml reverses this on load.
+            tableElement.SetAttribute("borderColor", BorderColor.IsNamedColor || BorderColor.A == 255 ? ColorTranslator.ToHtml(BorderColor) : "#" + BorderColor.ToArgb().ToString("X8", CultureInfo.InvariantCulture));
 			
             //serialize alignment
             XmlElement alignmentElement = xmldoc.CreateElement("Alignment");
@@ -249,7 +250,7 @@ namespace JalteRen.PrinterHelper
 					cellElement.SetAttribute("column",column.ToString(CultureInfo.InvariantCulture));
 					
 					XmlCDataSection elementTextNode;
-					if(Data != null)
+					if(Data != null && Data.GetLength(0) > row && Data.GetLength(1) > column)
 					{
 						// A CDATA section keeps the cell text exactly as written, including
 						// characters that would otherwise need escaping in XML.
@@ -257,8 +258,8 @@ namespace JalteRen.PrinterHelper
 					}
 					else
 					{
-						// With no data, every cell is written as empty text, so reloading gives a
-						// table of empty strings.
+						// A cell with no data is written as empty text, so reloading gives an
+						// empty string there.
 						elementTextNode = xmldoc.CreateCDataSection("");
 					}
 					

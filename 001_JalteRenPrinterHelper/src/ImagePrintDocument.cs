@@ -87,6 +87,7 @@ namespace JalteRen.PrinterHelper
                             rotator.RotateTransform(RotationAngle);
                             rotator.DrawImage(img, -img.Width / 2f, -img.Height / 2f, img.Width, img.Height);
                         }
+                        img.Dispose();
                         img = rotated;
                     }
 
@@ -131,6 +132,7 @@ namespace JalteRen.PrinterHelper
                         //draw the image
                         e.Graphics.DrawImageUnscaledAndClipped(img, e.ContentArea);
                     }
+                    img.Dispose();
 
                 }
 

@@ -107,7 +107,7 @@ public class TextPrintObject : PrintObject
 
 	#region 基础方法
 	public TextPrintObject() {
-		this.Font = new Font("TimesNewRoman", 12);
+		this.Font = new Font("Times New Roman", 12);
 		Text = "";
 		HorizontalAlignment = HorizontalAlignment.Left;
 		VerticalAlignment = VerticalAlignment.Center;
@@ -133,6 +133,7 @@ public class TextPrintObject : PrintObject
 
     protected override void OnTextChanged(EventArgs e)
     {
+        base.OnTextChanged(e);
         if (AutoSize)
         {
             ReCalculateControlSize();

@@ -262,6 +262,34 @@ namespace FormCreator.Tests
         }
 
         [Fact]
+        public void OpenSkipsCommentsAndKeepsThePageWhenTheFileHoldsNoTemplate()
+        {
+            DocumentTemplate template = new DocumentTemplate();
+            template.AddPrintObject(new EllipsePrintObject() { Name = "kept" });
+            string file = Path.Combine(Path.GetTempPath(), "formcreator-open-test.xml");
+            template.SaveToXml(file);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<DocumentTemplate>", "<DocumentTemplate><!-- a note -->"));
+
+            Open(file);
+            Assert.Equal("kept", Page.Controls.Cast<Control>().Single().Name);
+
+            foreach (string content in new[] { "<Other />", "not XML" })
+            {
+                File.WriteAllText(file, content);
+                string message = null;
+                Ui.WhenShown(f => f.Text == "FormCreator", box =>
+                {
+                    message = Ui.Field<string>(box, "msgbox_text");
+                    Ui.Click(box, "OK");
+                });
+                Open(file);
+                Assert.Equal("The file holds no document template.", message);
+                Assert.Equal("kept", Page.Controls.Cast<Control>().Single().Name);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void PreviewShowsThePageObjects()
         {
             PrintObject ellipse = Add("mnuItemAddEllipsePrintObject");

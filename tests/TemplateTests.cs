@@ -127,7 +127,7 @@ namespace JalteRen.PrinterHelper.Tests
         public void LoadingSkipsAnElementOfNoKnownKind()
         {
             string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<?xml version=\"1.0\"?><DocumentTemplate><Unknown /><PrintObject /><PageInfo />"
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><DocumentTemplate><!-- a note --><Unknown /><PrintObject /><PageInfo />"
                 + "<EllipsePrintObject name=\"e\" text=\"\" x=\"1\" y=\"2\" width=\"3\" height=\"4\" font=\"Arial, 8pt\" foreColor=\"Black\" backColor=\"Transparent\" padding=\"0,0,0,0\" propertyName=\"\">"
                 + "<BorderWidth value=\"1\" /><FillColor value=\"Red\" /></EllipsePrintObject></DocumentTemplate>");
             DocumentTemplate template = new DocumentTemplate();

@@ -171,7 +171,7 @@ namespace JalteRen.PrinterHelper
 
 			XmlNodeList nl = xmldoc.GetElementsByTagName("DocumentTemplate");
 			XmlElement e = (XmlElement)nl[0];
-			nl = e.ChildNodes;
+			nl = e.SelectNodes("*");
 
 			foreach(XmlElement el in nl)
 			{

@@ -62,10 +62,15 @@ namespace FormCreator
                 panelPage.Size = new Size(width, height);
                 Clear();
             }
+            form.Dispose();
         }
 
         private void Clear()
         {
+            foreach (Control c in new System.Collections.ArrayList(panelPage.Controls))
+            {
+                RemoveControl(c);
+            }
             panelPage.Controls.Clear();
             comboBoxSelectedObject.Items.Clear();
             panelPage.Refresh();
@@ -170,6 +175,12 @@ namespace FormCreator
             {
                 panelPage.Controls.Remove(c);
                 UpdateComboBoxSelectedObject();
+                if (c == SelectedControl)
+                {
+                    SelectedControl = null;
+                    propertyGrid1.SelectedObject = null;
+                }
+                c.Dispose();
             }
         }
 
@@ -413,16 +424,28 @@ namespace FormCreator
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                CurrentFileName = dlg.FileName;
-                Clear();
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
-                xmldoc.Load(dlg.FileName);
+                try
+                {
+                    xmldoc.Load(dlg.FileName);
+                }
+                catch (XmlException)
+                {
+                    // a file that is no XML holds no template either
+                }
 
                 XmlNodeList nl = xmldoc.GetElementsByTagName("DocumentTemplate");
                 XmlElement template = (XmlElement)nl[0];
+                if (template == null)
+                {
+                    MessageBox.Show("The file holds no document template.", "FormCreator");
+                    return;
+                }
 
-                nl = template.ChildNodes;
+                CurrentFileName = dlg.FileName;
+                Clear();
+                nl = template.SelectNodes("*");
                 foreach (XmlElement childNode in nl)
                 {
                     Control c = PrintObject.CreateFromXml(xmldoc, childNode);

@@ -123,7 +123,7 @@ namespace FormCreator.Tests
         [Fact]
         public void ToolbarAddsEachKindOfObjectWithAUniqueName()
         {
-            string[] buttons = { "mnuItemAddTextPrintObject", "toolStripButton2", "mnuItemAddFixedTablePrintObject", "mnuItemAddEllipsePrintObject", "mnuItemAddBarcode", "mnuItemAddQRCode", "mnuItemAddTextPrintObject" };
+            string[] buttons = { "mnuItemAddTextPrintObject", "mnuItemAddContentArea", "mnuItemAddFixedTablePrintObject", "mnuItemAddEllipsePrintObject", "mnuItemAddBarcode", "mnuItemAddQRCode", "mnuItemAddTextPrintObject" };
             PrintObject[] added = buttons.Select(Add).ToArray();
 
             Assert.Equal(new[] { typeof(TextPrintObject), typeof(ContentAreaPrintObject), typeof(FixedTablePrintObject), typeof(EllipsePrintObject), typeof(BarcodePrintObject), typeof(QRCodePrintObject), typeof(TextPrintObject) }, added.Select(p => p.GetType()));

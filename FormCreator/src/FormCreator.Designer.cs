@@ -57,7 +57,7 @@ namespace FormCreator
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripMenuItem deleteControlToolStripMenuItem;
         private ToolStripButton mnuItemAddTextPrintObject;
-        private ToolStripButton toolStripButton2;
+        private ToolStripButton mnuItemAddContentArea;
         private ToolStripButton mnuItemAddFixedTablePrintObject;
         private ToolStripButton mnuItemAddEllipsePrintObject;
         private ToolStripButton mnuItemAddBarcode;
@@ -137,7 +137,7 @@ namespace FormCreator
             this.mnuItemPagePreviewTS = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuItemAddTextPrintObject = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.mnuItemAddContentArea = new System.Windows.Forms.ToolStripButton();
             this.mnuItemAddFixedTablePrintObject = new System.Windows.Forms.ToolStripButton();
             this.mnuItemAddEllipsePrintObject = new System.Windows.Forms.ToolStripButton();
             this.mnuItemAddBarcode = new System.Windows.Forms.ToolStripButton();
@@ -439,7 +439,7 @@ namespace FormCreator
             this.mnuItemPagePreviewTS,
             this.toolStripSeparator6,
             this.mnuItemAddTextPrintObject,
-            this.toolStripButton2,
+            this.mnuItemAddContentArea,
             this.mnuItemAddFixedTablePrintObject,
             this.mnuItemAddEllipsePrintObject,
             this.mnuItemAddBarcode,
@@ -516,15 +516,15 @@ namespace FormCreator
             this.mnuItemAddTextPrintObject.ToolTipText = "add text object";
             this.mnuItemAddTextPrintObject.Click += new System.EventHandler(this.mnuItemAddTextPrintObject_Click);
             // 
-            // toolStripButton2
+            // mnuItemAddContentArea
             // 
-            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton2.Text = "add content area";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.mnuItemAddContentArea.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.mnuItemAddContentArea.Image = ((System.Drawing.Image)(resources.GetObject("mnuItemAddContentArea.Image")));
+            this.mnuItemAddContentArea.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.mnuItemAddContentArea.Name = "mnuItemAddContentArea";
+            this.mnuItemAddContentArea.Size = new System.Drawing.Size(23, 22);
+            this.mnuItemAddContentArea.Text = "add content area";
+            this.mnuItemAddContentArea.Click += new System.EventHandler(this.mnuItemAddContentArea_Click);
             // 
             // mnuItemAddFixedTablePrintObject
             // 
@@ -778,8 +778,8 @@ namespace FormCreator
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormCreator";
             this.Text = "FormCreator";
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyUp);
+            this.Load += new System.EventHandler(this.FormCreator_Load);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormCreator_KeyUp);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.toolStrip1.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace FormCreator
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormCreator_Load(object sender, EventArgs e)
         {
             this.Text += "V" + GetVersion();
             this.Text += " - unlicensed TEST version";
@@ -32,7 +32,7 @@ namespace FormCreator
             splitContainer2.SplitterDistance = 0;
         }
 
-        private void Form1_KeyUp(object sender, KeyEventArgs e)
+        private void FormCreator_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
             {
@@ -337,7 +337,7 @@ namespace FormCreator
             return retval;
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void mnuItemAddContentArea_Click(object sender, EventArgs e)
         {
             ContentAreaPrintObject po = new ContentAreaPrintObject()
             {

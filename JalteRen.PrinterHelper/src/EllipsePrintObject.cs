@@ -80,13 +80,13 @@ namespace JalteRen.PrinterHelper
 		/// <param name="rootElement">The root element.</param>
 		protected override void SerializeLocalDataToXml(ref XmlDocument xmldoc, ref XmlElement rootElement)
 		{
-			XmlElement gn = xmldoc.CreateElement("BorderWidth"); 
-			gn.SetAttribute("value", BorderWidth.ToString(System.Globalization.CultureInfo.InvariantCulture) );
-			rootElement.AppendChild(gn);
+			XmlElement element = xmldoc.CreateElement("BorderWidth"); 
+			element.SetAttribute("value", BorderWidth.ToString(System.Globalization.CultureInfo.InvariantCulture) );
+			rootElement.AppendChild(element);
 
-			gn = xmldoc.CreateElement("FillColor");
-			gn.SetAttribute("value", ColorTranslator.ToHtml(FillColor) );
-			rootElement.AppendChild(gn);
+			element = xmldoc.CreateElement("FillColor");
+			element.SetAttribute("value", ColorTranslator.ToHtml(FillColor) );
+			rootElement.AppendChild(element);
 
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             using (System.IO.StringWriter sw = new System.IO.StringWriter(sb))

@@ -14,7 +14,7 @@ namespace JalteRen.PrinterHelper
 		private string text;
 		private Font font;
 		private Color foreColor;
-		private string PText = "";
+		private string RemainingText = "";
 
 		#endregion
 
@@ -69,7 +69,7 @@ namespace JalteRen.PrinterHelper
 		/// <param name="e">Print operation arguments</param>
 		protected override void OnBeginPrintX(PrintXEventArgs e)
 		{
-			this.PText = this.Text;
+			this.RemainingText = this.Text;
 		}
 
 		/// <summary>
@@ -78,30 +78,30 @@ namespace JalteRen.PrinterHelper
 		/// <param name="e">Information about the page to be printed</param>
 		protected override void OnPrintPageX(PrintPageXEventArgs e)
 		{
-			if (String.IsNullOrEmpty(PText))
+			if (String.IsNullOrEmpty(RemainingText))
 				return;
 
 			int chars, lines;
-			e.Graphics.MeasureString(this.PText, this.Font, e.ContentArea.Size, System.Drawing.StringFormat.GenericTypographic, out chars, out lines);
+			e.Graphics.MeasureString(this.RemainingText, this.Font, e.ContentArea.Size, System.Drawing.StringFormat.GenericTypographic, out chars, out lines);
 
 			using (System.Drawing.Brush fore = new System.Drawing.SolidBrush(this.ForeColor))
 			{
-				e.Graphics.DrawString(this.PText, this.Font, fore, e.ContentArea, System.Drawing.StringFormat.GenericTypographic);
+				e.Graphics.DrawString(this.RemainingText, this.Font, fore, e.ContentArea, System.Drawing.StringFormat.GenericTypographic);
 			}
 
 			if (chars < this.Text.Length)
 			{
 				// Not all text has been printed, so go to the next page
-				this.PText = this.PText.Substring(chars);
+				this.RemainingText = this.RemainingText.Substring(chars);
 			}
 			else
 			{
 				// All has been printed, so clear the text to be printed
-				this.PText = "";
+				this.RemainingText = "";
 			}
 
 			// Indicate that there are more pages to print if need to
-			e.HasMorePages = this.PText.Length > 0;
+			e.HasMorePages = this.RemainingText.Length > 0;
 		}
 	}
 }

@@ -65,7 +65,7 @@ public class QRCodePrintObject : PrintObject
             qrCode.Make();
             int pointCount = qrCode.GetModuleCount();
             float pointSize = codeWidth / pointCount;
-            using (Brush bshFont = new SolidBrush(ForeColor))
+            using (Brush brush = new SolidBrush(ForeColor))
             {
                 // 画内容
                 for (int r = 0; r < pointCount; r++)
@@ -74,7 +74,7 @@ public class QRCodePrintObject : PrintObject
                     {
                         if (qrCode.IsDark(r, c))
                         {
-                            g.FillRectangle(bshFont, blockX + c * pointSize, blockY + r * pointSize, pointSize, pointSize);
+                            g.FillRectangle(brush, blockX + c * pointSize, blockY + r * pointSize, pointSize, pointSize);
 
                         }
                     }

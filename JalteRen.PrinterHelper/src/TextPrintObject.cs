@@ -170,7 +170,7 @@ public class TextPrintObject : PrintObject
 
         if (box != RectangleF.Empty && !string.IsNullOrEmpty(text))
         {
-            using (Brush bshFont = new SolidBrush(this.ForeColor))
+            using (Brush brush = new SolidBrush(this.ForeColor))
             {
                 using (StringFormat format = new StringFormat(StringFormat.GenericTypographic))
                 {
@@ -209,7 +209,7 @@ public class TextPrintObject : PrintObject
                     }
 
                     // 打印
-                    g.DrawString(text, Font, bshFont, box, format);
+                    g.DrawString(text, Font, brush, box, format);
                 }
             }
         }

@@ -270,9 +270,9 @@ namespace FormCreator
             }
             if (tmpObject != null)
             {
-                if (comboBoxSelectedObject.Items.Contains((string)tmpObject))
+                if (comboBoxSelectedObject.Items.Contains(tmpObject))
                 {
-                    comboBoxSelectedObject.SelectedItem = (string)tmpObject;
+                    comboBoxSelectedObject.SelectedItem = tmpObject;
                 }
             }
         }

@@ -678,8 +678,7 @@ namespace JalteRen.PrinterHelper
 
 		private Padding GetCellPadding(Padding cPadding)
 		{
-			Padding result = new Padding(this.CellPadding.Left + cPadding.Left, this.CellPadding.Top + cPadding.Top, this.CellPadding.Right + cPadding.Right, this.CellPadding.Bottom + cPadding.Bottom);
-			return result;
+			return new Padding(this.CellPadding.Left + cPadding.Left, this.CellPadding.Top + cPadding.Top, this.CellPadding.Right + cPadding.Right, this.CellPadding.Bottom + cPadding.Bottom);
 		}
 
 		#endregion

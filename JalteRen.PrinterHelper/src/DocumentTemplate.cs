@@ -147,14 +147,7 @@ namespace JalteRen.PrinterHelper
 		{
 			foreach(PrintObject p in PrintObjects)
 			{
-				try
-				{
-                    p.Print(e, pi);
-				}
-				catch(Exception )
-				{
-					throw;
-				}
+				p.Print(e, pi);
 			}
 		}
 

@@ -2,7 +2,6 @@
  * Prints every object in PrintObjects on each page, giving each one the page arguments and a
  * PageInfo built from the current page number and the document properties.
  */
-using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
@@ -35,9 +34,7 @@ namespace JalteRen.PrinterHelper
 			{
 				foreach(PrintObject po in PrintObjects)
 				{
-					// DocumentProperties must hold a Dictionary<string, string>; the cast throws
-					// for any other type.
-					po.Print(e, new PageInfo(PageNumber, (Dictionary<string, string>)DocumentProperties));
+					po.Print(e, new PageInfo(PageNumber, DocumentProperties));
 				}
 			}
         }
